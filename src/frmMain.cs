@@ -71,7 +71,7 @@ namespace map_provider
             return value;
         }
 
-        private void setMapProvider(int index)
+        private void setMapProvider(int value)
         {
             string key_app = String.Format("SOFTWARE\\{0}\\", APP_NAME);
 
@@ -85,7 +85,7 @@ namespace map_provider
                 regInst = regHKCU.CreateSubKey(key_app);
             }
 
-            regInst.SetValue("map_provider", index);
+            regInst.SetValue("map_provider", value);
 
             regInst.Close();
             regHKCU.Close();            
@@ -96,9 +96,9 @@ namespace map_provider
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            int ext_index = getMapProvider();
+            int ext_value = getMapProvider();
 
-            general_combo_item<int> value = null;
+            general_combo_item<int> ext_item = null;
 
             cboProvider.Items.Clear();
 
@@ -108,15 +108,15 @@ namespace map_provider
 
                 // Matching by stored value rather than position lets the list be reordered without
                 // losing saved choices. With duplicate values the last one wins.
-                if (item.Value == ext_index)
+                if (item.Value == ext_value)
                 {
-                    value = item;
+                    ext_item = item;
                 }
             }
 
-            if (value != null)
+            if (ext_item != null)
             {
-                cboProvider.SelectedItem = value;
+                cboProvider.SelectedItem = ext_item;
             }
             else
             {
